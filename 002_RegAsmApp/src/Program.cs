@@ -8,7 +8,7 @@ namespace RegAsmApp
     {
         static void Main(string[] args)
         {
-            String regAsmPath = RuntimeEnvironment.GetRuntimeDirectory() + "regasm.exe";
+            String regAsmPath = System.IO.Path.Combine(RuntimeEnvironment.GetRuntimeDirectory(), "regasm.exe");
             String arg = "";
             if (args.Length > 0)
             {

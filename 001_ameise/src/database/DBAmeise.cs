@@ -207,5 +207,24 @@ namespace ameise.database
             return retVal;
         }
 
+        /// <summary>
+        /// Like the form above, but each column is bound under its own name, so the query uses
+        /// @Spaltenname for every column passed.
+        /// </summary>
+        public static List<int> selectKeyList(string SQL, DBSpalte[] Spalten)
+        {
+            SqlCommand command = new SqlCommand(SQL);
+            foreach (DBSpalte Spalte in Spalten)
+                command.Parameters.Add("@" + Spalte.getName(), Spalte.getSqlDbTyp(), Spalte.getLaenge()).Value = Spalte.getWert();
+
+            List<int> retVal = new List<int>();
+            SqlDataReader reader = selectCommand(command);
+            while (reader.Read())
+                retVal.Add(Convert.ToInt32(reader[0]));
+            reader.Close();
+            con.Close();
+            return retVal;
+        }
+
     }
 }

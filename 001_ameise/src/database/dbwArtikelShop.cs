@@ -40,7 +40,7 @@ namespace ameise.database
             {
                 // Deleting first leaves exactly one row per article and shop, with flags Y/N,
                 // whether or not a row existed or was flagged for deletion.
-                DB.executeCommandSQL("delete from tArtikelShop where kArtikel=" + kArtikel.ToString() + " and kShop=" + kShop.ToString());
+                DBAmeise.executeCommandSQL("delete from tArtikelShop where kArtikel=" + kArtikel.ToString() + " and kShop=" + kShop.ToString());
                 dbwArtikelShop o = new dbwArtikelShop(kArtikel.ToString(), kShop.ToString(), "Y", "N");
                 return o.insert(0);
             }else
@@ -52,7 +52,7 @@ namespace ameise.database
             {
                 // Only changes an existing row; if none exists, nothing is inserted and the result
                 // is 0.
-                return DB.executeCommandSQL("update tArtikelShop set cInet='Y', cDelInet='Y' where kArtikel=" + kArtikel.ToString() + " and kShop=" + kShop.ToString());
+                return DBAmeise.executeCommandSQL("update tArtikelShop set cInet='Y', cDelInet='Y' where kArtikel=" + kArtikel.ToString() + " and kShop=" + kShop.ToString());
             }else
                 return 0;
         }
@@ -61,7 +61,7 @@ namespace ameise.database
             if (kArtikel > 0)
             {
                 // Leaves cDelInet as it is, so rows flagged for deletion stay flagged.
-                return DB.executeCommandSQL("update tArtikelShop set cInet='Y' where kArtikel=" + kArtikel.ToString());
+                return DBAmeise.executeCommandSQL("update tArtikelShop set cInet='Y' where kArtikel=" + kArtikel.ToString());
             }else
                 return 0;
         }
@@ -70,7 +70,7 @@ namespace ameise.database
             if (kArtikel > 0)
             {
                 // Only rows that already exist for the article are changed.
-                return DB.executeCommandSQL("update tArtikelShop set cInet='Y', cDelInet='Y' where kArtikel=" + kArtikel.ToString());
+                return DBAmeise.executeCommandSQL("update tArtikelShop set cInet='Y', cDelInet='Y' where kArtikel=" + kArtikel.ToString());
             }
             else
                 return 0;
@@ -81,7 +81,7 @@ namespace ameise.database
             {
                 // Only whether any row exists matters, so one row is enough. Non-positive keys
                 // return false without a query.
-                System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter("select top 1 kShop from tArtikelShop where kArtikel=" + kArtikel.ToString() + " and cDelInet='N'", DB.conString);
+                System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter("select top 1 kShop from tArtikelShop where kArtikel=" + kArtikel.ToString() + " and cDelInet='N'", DBAmeise.conString);
                 System.Data.DataTable dt = new System.Data.DataTable("tArtikelShop");
                 da.Fill(dt);
                 foreach (System.Data.DataRow dr in dt.Rows)

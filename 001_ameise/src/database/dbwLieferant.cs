@@ -73,7 +73,7 @@ namespace ameise.database
                 string sql = "select kLieferant from tlieferant where " + spalte.getName() + "=@" + spalte.getName();
                 DBSpalte[] parameter = new DBSpalte[1];
                 parameter[0] = spalte;
-                keyListe = DB.selectKeyList(sql, parameter);
+                keyListe = DBAmeise.selectKeyList(sql, parameter);
             }
             return keyListe;
         }

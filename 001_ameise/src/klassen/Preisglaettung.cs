@@ -37,7 +37,7 @@ namespace ameise.klassen
                         else
                             return (double)((n100Cent + 49.0) / 100.0);
 
-                    // Example: 3.20 gives 3.00, 3.60 gives 4.00 and 3.40 gives 3.50.
+                    // Example: 3.20 gives 3.00, 3.60 gives 3.50 and 3.80 gives 4.00.
                     case 2: // Innerhalb von 25 Cent abrunden, darüber hinaus auf die scharfen Werte aufrunden, zwischen 25 und 75 auf 50 Cent aufrunden 
                         if (nCentPreis % 100 < 25)
                             return (double)n100Cent / 100.0;
