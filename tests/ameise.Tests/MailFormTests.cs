@@ -1,0 +1,45 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ameise.database;
+using Xunit;
+
+namespace ameise.Tests
+{
+    public class MailFormTests
+    {
+        private static T Feld<T>(Form f, string cName) where T : Control
+        {
+            return (T)f.Controls.Find(cName, true)[0];
+        }
+
+        [Fact]
+        public void HauptfensterVerbindetGlaettetUndSchreibtDatev()
+        {
+            Stellvertreter.Verbinde();
+            new dbImportVorlageFeld("tFenster", "cName", "0", "0", "1", "", "", "2").insert(0);
+            string cPfad = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(cPfad);
+
+            using (mailForm f = new mailForm(new[] { Stellvertreter.cServer, "eazybusiness", "sa", "geheim" }))
+            {
+                f.Show();
+                Assert.Equal(Stellvertreter.cServer, Feld<TextBox>(f, "txtServer").Text);
+                Assert.Equal("geheim", Feld<TextBox>(f, "txtPasswort").Text);
+
+                Feld<Button>(f, "btnVerbinden").PerformClick();
+                Assert.Contains("tFenster,cName Typ:2", Feld<ListBox>(f, "lstImportVorlageFelder").Items.Cast<object>().Select(o => o.ToString()));
+
+                Feld<TextBox>(f, "txtPreis").Text = "15";
+                Feld<NumericUpDown>(f, "numE10_100").Value = 13;
+                Feld<Button>(f, "btnGlaetten").PerformClick();
+                Assert.Equal(20.0.ToString("0.00"), Feld<Label>(f, "lblGeglaettet").Text);
+
+                Feld<TextBox>(f, "txtPfad").Text = cPfad;
+                Feld<Button>(f, "btnDatev").PerformClick();
+                Assert.True(File.Exists(Path.Combine(cPfad, "in")) && File.Exists(Path.Combine(cPfad, "out")));
+                Assert.Contains(cPfad, Feld<StatusStrip>(f, "statusStrip").Items["lblStatus"].Text);
+            }
+        }
+    }
+}
