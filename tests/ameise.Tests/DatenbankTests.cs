@@ -95,11 +95,13 @@ namespace ameise.Tests
             {
                 DBAmeise.executeCommandSQL("insert into " + fall.Item1 + " (" + fall.Item2 + ") values (7000)");
                 dbResult erstes = fall.Item3();
+                // A key written by someone else in between: the next new object reads it again.
+                DBAmeise.executeCommandSQL("insert into " + fall.Item1 + " (" + fall.Item2 + ") values (7100)");
                 dbResult zweites = fall.Item3();
                 Assert.True(erstes.bGeschrieben && zweites.bGeschrieben, fall.Item1);
                 Assert.Equal(7001, erstes.kSchluessel);
-                Assert.Equal(7002, zweites.kSchluessel);
-                Assert.Equal("2", DBAmeise.getScalar("select count(*) from " + fall.Item1 + " where " + fall.Item2 + ">7000"));
+                Assert.Equal(7101, zweites.kSchluessel);
+                Assert.Equal("2", DBAmeise.getScalar("select count(*) from " + fall.Item1 + " where " + fall.Item2 + " in (7001, 7101)"));
             }
         }
 
