@@ -88,23 +88,22 @@ namespace SqlServerStandIn
                         cmd.CommandText = Uebersetze(sql);
                         foreach (KeyValuePair<string, object> p in parameter)
                             cmd.Parameters.AddWithValue(p.Key, p.Value ?? DBNull.Value);
-                        TdsSchreiber ergebnis = new TdsSchreiber();
                         int nGeaendert;
                         using (SqliteDataReader r = cmd.ExecuteReader())
                         {
                             do
                             {
                                 if (r.FieldCount > 0)
-                                    SchreibeErgebnis(ergebnis, r);
+                                    SchreibeErgebnis(w, r);
                             } while (r.NextResult());
                             nGeaendert = r.RecordsAffected;
                         }
-                        w.Bytes(ergebnis.ToArray());
                         w.Done(nGeaendert >= 0 ? 0x10 : 0, 0, Math.Max(nGeaendert, 0));
                     }
                 }
                 catch (Exception e)
                 {
+                    // Result sets written before the error are dropped; the client sees the error.
                     w = new TdsSchreiber();
                     w.Fehler(e is SqliteException ? 50000 + ((SqliteException)e).SqliteErrorCode : 50000, e.Message);
                     w.Done(0x02, 0, 0);

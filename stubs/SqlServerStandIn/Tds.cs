@@ -38,7 +38,11 @@ namespace SqlServerStandIn
                     else if (typ == 0x10)
                         Sende(Login());
                     else if (typ == 0x01)
-                        Sende(Program.Fuehreaus(Encoding.Unicode.GetString(daten, BitConverter.ToInt32(daten, 0), daten.Length - BitConverter.ToInt32(daten, 0)), new List<KeyValuePair<string, object>>()));
+                    {
+                        // The batch text follows the ALL_HEADERS block, whose length comes first.
+                        int nKopf = BitConverter.ToInt32(daten, 0);
+                        Sende(Program.Fuehreaus(Encoding.Unicode.GetString(daten, nKopf, daten.Length - nKopf), new List<KeyValuePair<string, object>>()));
+                    }
                     else if (typ == 0x03)
                         Sende(Rpc(daten));
                     else
