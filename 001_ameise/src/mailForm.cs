@@ -60,8 +60,20 @@ namespace ameise
                 MessageBox.Show("Der Preis \"" + txtPreis.Text + "\" ist keine Zahl!");
                 return;
             }
-            lblGeglaettet.Text = Preisglaettung.glaettePreis(fPreis, (int)numE0_10.Value, (int)numE10_100.Value,
-                (int)numE100_1000.Value, (int)numE1000_x.Value).ToString("0.00");
+            lblGeglaettet.Text = Preisglaettung.glaettePreis(fPreis, leseEinstellung(numE0_10), leseEinstellung(numE10_100),
+                leseEinstellung(numE100_1000), leseEinstellung(numE1000_x)).ToString("0.00");
+        }
+
+        /// <summary>
+        /// Einstellung eines Preisbandes. Unter Mono übernimmt ein NumericUpDown getippten Text erst mit
+        /// Enter oder den Pfeilen in Value, deshalb gilt hier der Text des Feldes, in dessen Grenzen.
+        /// </summary>
+        private static int leseEinstellung(NumericUpDown num)
+        {
+            decimal nWert;
+            if (decimal.TryParse(num.Text, out nWert))
+                num.Value = Math.Min(Math.Max(nWert, num.Minimum), num.Maximum);
+            return (int)num.Value;
         }
 
         private void btnDatev_Click(object sender, EventArgs e)

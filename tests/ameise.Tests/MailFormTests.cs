@@ -21,7 +21,7 @@ namespace ameise.Tests
             string cPfad = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(cPfad);
 
-            using (mailForm f = new mailForm(new[] { Stellvertreter.cServer, "eazybusiness", "sa", "geheim" }))
+            using (mailForm f = new mailForm(new[] { Stellvertreter.cServer, "wawi", "sa", "geheim" }))
             {
                 f.Show();
                 Assert.Equal(Stellvertreter.cServer, Feld<TextBox>(f, "txtServer").Text);
@@ -31,7 +31,8 @@ namespace ameise.Tests
                 Assert.Contains("tFenster,cName Typ:2", Feld<ListBox>(f, "lstImportVorlageFelder").Items.Cast<object>().Select(o => o.ToString()));
 
                 Feld<TextBox>(f, "txtPreis").Text = "15";
-                Feld<NumericUpDown>(f, "numE10_100").Value = 13;
+                // Typed text reaches the field through Text; Mono takes it into Value only on Enter.
+                Feld<NumericUpDown>(f, "numE10_100").Text = "13";
                 Feld<Button>(f, "btnGlaetten").PerformClick();
                 Assert.Equal(20.0.ToString("0.00"), Feld<Label>(f, "lblGeglaettet").Text);
 
