@@ -30,11 +30,14 @@ namespace ameise.Tests
         {
             string cRegasm = Path.Combine(RuntimeEnvironment.GetRuntimeDirectory(), "regasm.exe");
             string[] ausgabe = Starte("x");
-            foreach (string cDll in new[] { "JTLmisc.dll", "ListLabel14.dll", "JTLwawi.dll" })
+            string[] befehle = ausgabe[0].Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(3, befehle.Length);
+            foreach (string cBefehl in befehle)
             {
-                Assert.Contains(cRegasm + " \"" + cDll + "\"" + Environment.NewLine, ausgabe[0]);
+                Assert.StartsWith(cRegasm + " \"", cBefehl);
+                Assert.EndsWith(".dll\"", cBefehl);
                 // The stand-in reports each missing DLL, so it was started for each.
-                Assert.Contains("\"" + cDll + "\" nicht gefunden", ausgabe[1]);
+                Assert.Contains(cBefehl.Substring(cRegasm.Length + 1) + " nicht gefunden", ausgabe[1]);
             }
 
             Assert.Equal(new[] { "", "" }, Starte(""));

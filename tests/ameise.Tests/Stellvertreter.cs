@@ -16,7 +16,7 @@ namespace ameise.Tests
 
         public static void Verbinde()
         {
-            DBAmeise.baueConString(cServer, "eazybusiness", "sa", "geheim");
+            DBAmeise.baueConString(cServer, "wawi", "sa", "geheim");
         }
     }
 }
