@@ -215,7 +215,7 @@ namespace ameise.database
         {
             SqlCommand command = new SqlCommand(SQL);
             foreach (DBSpalte Spalte in Spalten)
-                command.Parameters.Add("@" + Spalte.getName(), Spalte.getSqlDbTyp(), Spalte.getLaenge()).Value = Spalte.getWert();
+                DBObjekt.fuegeParameterHinzu(command, Spalte);
 
             List<int> retVal = new List<int>();
             SqlDataReader reader = selectCommand(command);

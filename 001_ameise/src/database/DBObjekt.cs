@@ -120,7 +120,7 @@ namespace ameise.database
             return insert(kSchluessel, false);
         }
 
-        private static void fuegeParameterHinzu(SqlCommand command, DBSpalte spalte)
+        internal static void fuegeParameterHinzu(SqlCommand command, DBSpalte spalte)
         {
             command.Parameters.Add("@" + spalte.getName(), spalte.getSqlDbTyp(), spalte.getLaenge()).Value = spalte.getWert();
         }
