@@ -106,7 +106,6 @@ namespace SqlServerStandIn
                     // Result sets written before the error are dropped; the client sees the error.
                     w = new TdsSchreiber();
                     w.Fehler(e is SqliteException ? 50000 + ((SqliteException)e).SqliteErrorCode : 50000, e.Message);
-                    w.Done(0x02, 0, 0);
                 }
             }
             return w.ToArray();

@@ -14,7 +14,8 @@ namespace SqlServerStandIn
     /// </summary>
     class TdsSitzung
     {
-        private static readonly DateTime dBasis = new DateTime(1900, 1, 1);
+        public static readonly DateTime dBasis = new DateTime(1900, 1, 1);
+        public const string cServerName = "SqlServerStandIn";
         public static readonly byte[] kollation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
         private readonly TcpClient client;
         private readonly NetworkStream s;
@@ -131,11 +132,10 @@ namespace SqlServerStandIn
             w.Bytes(new byte[] { 0xE3, 0x08, 0x00, 0x07, 0x05 });
             w.Bytes(kollation);
             w.Byte(0x00);
-            string cName = "SqlServerStandIn";
             w.Byte(0xAD);
-            w.UInt16(1 + 4 + 1 + 2 * cName.Length + 4);
+            w.UInt16(1 + 4 + 1 + 2 * cServerName.Length + 4);
             w.Bytes(new byte[] { 0x01, 0x74, 0x00, 0x00, 0x04 });
-            w.BVarChar(cName);
+            w.BVarChar(cServerName);
             w.Bytes(new byte[] { 0x0F, 0x00, 0x07, 0xD0 });
             w.Done(0, 0, 0);
             return w.ToArray();
@@ -169,7 +169,6 @@ namespace SqlServerStandIn
             {
                 TdsSchreiber w = new TdsSchreiber();
                 w.Fehler(50000, e.Message);
-                w.Done(0x02, 0, 0);
                 return w.ToArray();
             }
             return Program.Fuehreaus((string)parameter[0].Value, parameter.GetRange(2, parameter.Count - 2));
@@ -331,7 +330,7 @@ namespace SqlServerStandIn
             else if (typ == 0x6F)
             {
                 DateTime dt = Convert.ToDateTime(wert, CultureInfo.InvariantCulture);
-                w.Bytes(BitConverter.GetBytes((dt.Date - new DateTime(1900, 1, 1)).Days));
+                w.Bytes(BitConverter.GetBytes((dt.Date - TdsSitzung.dBasis).Days));
                 w.UInt32((uint)Math.Round(dt.TimeOfDay.TotalMilliseconds * 0.3));
             }
             else
@@ -369,22 +368,23 @@ namespace SqlServerStandIn
         }
 
         /// <summary>
-        /// ERROR der Klasse 16: der Client wirft eine SqlException, die Verbindung bleibt offen.
+        /// ERROR der Klasse 16 und DONE mit dem Fehlerbit: der Client wirft eine SqlException, die
+        /// Verbindung bleibt offen.
         /// </summary>
         public void Fehler(int nNummer, string cText)
         {
             byte[] text = Encoding.Unicode.GetBytes(cText);
-            string cServer = "SqlServerStandIn";
             Byte(0xAA);
-            UInt16(4 + 1 + 1 + 2 + text.Length + 1 + 2 * cServer.Length + 1 + 4);
+            UInt16(4 + 1 + 1 + 2 + text.Length + 1 + 2 * TdsSitzung.cServerName.Length + 1 + 4);
             Bytes(BitConverter.GetBytes(nNummer));
             Byte(1);
             Byte(16);
             UInt16(cText.Length);
             Bytes(text);
-            BVarChar(cServer);
+            BVarChar(TdsSitzung.cServerName);
             Byte(0);
             UInt32(0);
+            Done(0x02, 0, 0);
         }
     }
 }
