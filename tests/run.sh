@@ -1,9 +1,10 @@
 #!/bin/bash
-# Builds both programs, the stand-ins and the tests, starts the SQL Server stand-in, runs all
-# tests under Mono and Xvfb, and stops the stand-in again. Exits non-zero when a test fails.
+# Builds both programs, the SQL Server stand-in and the tests, starts the stand-in, runs all tests
+# under Mono and Xvfb, and stops the stand-in again (install.sh builds and installs the regasm
+# stand-in). Exits non-zero when a test fails.
 set -e
 cd "$(dirname "$0")/.."
-for p in stubs/SqlServerStandIn stubs/regasm tests/ameise.Tests; do
+for p in stubs/SqlServerStandIn tests/ameise.Tests; do
     dotnet build "$p" -nologo -v q
 done
 
