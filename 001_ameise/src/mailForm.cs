@@ -39,7 +39,6 @@ namespace ameise
             }
             catch (Exception ex)
             {
-                DBAmeise.con.Close();
                 MessageBox.Show("Keine Verbindung zur Datenbank: " + ex.Message);
                 return;
             }

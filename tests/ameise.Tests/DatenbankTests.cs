@@ -222,5 +222,39 @@ namespace ameise.Tests
             Assert.Equal(new List<int> { 8002 }, DBAmeise.selectKeyList("select kImportTypEinstellung from ameise_importtypeinstellung where cName=@wert", spalte));
             Assert.Equal(new List<int> { 8002 }, DBAmeise.selectKeyList("select kImportTypEinstellung from ameise_importtypeinstellung where cName=@cName", new[] { spalte }));
         }
+
+        [Fact]
+        public void HelferSchliessenDieVerbindungAuchNachEinemFehler()
+        {
+            Action<Action> wirftUndSchliesst = a =>
+            {
+                Assert.ThrowsAny<Exception>(a);
+                Assert.Equal(ConnectionState.Closed, DBAmeise.con.State);
+            };
+            wirftUndSchliesst(() => DBAmeise.getScalar("select * from tGibtEsNicht"));
+            wirftUndSchliesst(() => DBAmeise.getScalar("select * from tGibtEsNicht", false));
+            wirftUndSchliesst(() => DBAmeise.executeCommandSQL("delete from tGibtEsNicht"));
+            wirftUndSchliesst(() => DBAmeise.updateCommand(new SqlCommand("update tGibtEsNicht set nSort=1")));
+            wirftUndSchliesst(() => DBAmeise.insertCommand(new SqlCommand("insert into tGibtEsNicht (nSort) values (1)")));
+            wirftUndSchliesst(() => DBAmeise.selectCommand(new SqlCommand("select * from tGibtEsNicht")));
+            wirftUndSchliesst(() => DBAmeise.selectKeyList("select * from tGibtEsNicht", new DBSpalte[0]));
+
+            // Keine Zeile gibt wie bei getScalar(SQL) einen leeren Text, mit geteilter und mit eigener Verbindung.
+            Assert.Equal("", DBAmeise.getScalar("select cName from ameise_importtypeinstellung where kImportTypEinstellung=1", false));
+            Assert.Equal("", DBAmeise.getScalar("select cName from ameise_importtypeinstellung where kImportTypEinstellung=1", true));
+
+            // Die eigene Verbindung geht an den Pool zurück: mit nur einer Verbindung im Pool gelingt auch der zweite Aufruf.
+            string cAlt = DBAmeise.conString;
+            DBAmeise.conString = cAlt + ";Max Pool Size=1;Connect Timeout=3";
+            try
+            {
+                Assert.Equal("1", DBAmeise.getScalar("select 1", true));
+                Assert.Equal("1", DBAmeise.getScalar("select 1", true));
+            }
+            finally
+            {
+                DBAmeise.conString = cAlt;
+            }
+        }
     }
 }

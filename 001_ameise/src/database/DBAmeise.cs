@@ -68,15 +68,20 @@ namespace ameise.database
          
            con.ConnectionString = conString;
            con.Open();
-           
-           cmd.Connection = con;
-           cmd.CommandText = SQL;
-           
-           Object o = cmd.ExecuteScalar();
-           // ExecuteScalar gives null when there are no rows, which becomes an empty string here.
-           if (o != null)
-               retVal = o.ToString();
-           con.Close();
+           try
+           {
+               cmd.Connection = con;
+               cmd.CommandText = SQL;
+
+               Object o = cmd.ExecuteScalar();
+               // ExecuteScalar gives null when there are no rows, which becomes an empty string here.
+               if (o != null)
+                   retVal = o.ToString();
+           }
+           finally
+           {
+               con.Close();
+           }
            
             return retVal;
         }
@@ -90,31 +95,33 @@ namespace ameise.database
 
                 con.ConnectionString = conString;
                 con.Open();
+                try
+                {
+                    cmd.Connection = con;
+                    cmd.CommandText = SQL;
 
-                cmd.Connection = con;
-                cmd.CommandText = SQL;
-
-                // Unlike the overload above, a query with no rows makes ToString throw and the
-                // connection stays open.
-                retVal = cmd.ExecuteScalar().ToString();
-                con.Close();
-
+                    // Like the overload above, a query with no rows gives an empty string.
+                    retVal = Convert.ToString(cmd.ExecuteScalar());
+                }
+                finally
+                {
+                    con.Close();
+                }
             }
             else
             {
-                // This branch never closes its own connection.
-                SqlConnection acon = new SqlConnection();
-                SqlCommand acmd = new SqlCommand();
+                // The own connection is closed again, so it goes back to the pool.
+                using (SqlConnection acon = new SqlConnection())
+                using (SqlCommand acmd = new SqlCommand())
+                {
+                    acon.ConnectionString = conString;
+                    acon.Open();
 
-                acon.ConnectionString = conString;
-                acon.Open();
+                    acmd.Connection = acon;
+                    acmd.CommandText = SQL;
 
-                acmd.Connection = acon;
-                acmd.CommandText = SQL;
-
-                retVal = acmd.ExecuteScalar().ToString();
-                
-
+                    retVal = Convert.ToString(acmd.ExecuteScalar());
+                }
             }
             return retVal;
         }
@@ -124,24 +131,32 @@ namespace ameise.database
             con.ConnectionString = conString;
             con.Open();
 
-            cmd.Connection = con;
-            cmd.CommandText = SQL;
+            try
+            {
+                cmd.Connection = con;
+                cmd.CommandText = SQL;
 
-            int retVal = cmd.ExecuteNonQuery();
-            con.Close();
-
-            return retVal;
+                return cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                con.Close();
+            }
         }
 
         public static int updateCommand(SqlCommand command)
         {
             con.ConnectionString = conString;
             con.Open();
-            command.Connection = con;
-            int retVal = command.ExecuteNonQuery();
-            con.Close();
-
-            return retVal;
+            try
+            {
+                command.Connection = con;
+                return command.ExecuteNonQuery();
+            }
+            finally
+            {
+                con.Close();
+            }
         }
 
         public static int insertCommand(SqlCommand command)
@@ -150,18 +165,21 @@ namespace ameise.database
 
             con.ConnectionString = conString;
             con.Open();
-            command. Connection = con;
-            // Expects the insert to select the new key; a null or empty value gives 0, e.g. "42"
-            // gives 42.
-            Object o = command.ExecuteScalar();
-            string sRetVal = o != null ? o.ToString() : null;
-            
-          
-           
-            if (sRetVal != null && sRetVal.Length > 0)
-               retval = Convert.ToInt32(sRetVal);
-            
-            con.Close();
+            try
+            {
+                command. Connection = con;
+                // Expects the insert to select the new key; a null or empty value gives 0, e.g. "42"
+                // gives 42.
+                Object o = command.ExecuteScalar();
+                string sRetVal = o != null ? o.ToString() : null;
+
+                if (sRetVal != null && sRetVal.Length > 0)
+                   retval = Convert.ToInt32(sRetVal);
+            }
+            finally
+            {
+                con.Close();
+            }
 
             return retval;
         }
@@ -173,8 +191,16 @@ namespace ameise.database
             command.Connection = con;
 
             // The shared connection stays open after return; the caller must close it before the
-            // next helper opens it again.
-            return command.ExecuteReader();
+            // next helper opens it again. A failing command closes it here.
+            try
+            {
+                return command.ExecuteReader();
+            }
+            catch
+            {
+                con.Close();
+                throw;
+            }
         }
 
         public static List<int> selectKeyList(string SQL, DBSpalte Spalte)
@@ -184,26 +210,30 @@ namespace ameise.database
           con.ConnectionString = conString;
             con.Open();
 
-            SqlCommand command = new SqlCommand();
-
-            command.Connection = con;
-            command.CommandText = SQL;
-            // The query must use @wert; its type and size come from the column.
-            command.Parameters.Add("@wert", Spalte.getSqlDbTyp(), Spalte.getLaenge());
-                               command.Parameters["@wert"].Value = Spalte.getWert();
-                                
-
-            SqlDataReader reader = command.ExecuteReader();
-            
-            while (reader.Read())
+            try
             {
-                // Only the first column is read, and it must convert to int.
-                retVal.Add(Convert.ToInt32(reader[0]));
-            }
+                SqlCommand command = new SqlCommand();
 
-            reader.Close();
-            
-            con.Close();
+                command.Connection = con;
+                command.CommandText = SQL;
+                // The query must use @wert; its type and size come from the column.
+                command.Parameters.Add("@wert", Spalte.getSqlDbTyp(), Spalte.getLaenge());
+                command.Parameters["@wert"].Value = Spalte.getWert();
+
+                SqlDataReader reader = command.ExecuteReader();
+
+                while (reader.Read())
+                {
+                    // Only the first column is read, and it must convert to int.
+                    retVal.Add(Convert.ToInt32(reader[0]));
+                }
+
+                reader.Close();
+            }
+            finally
+            {
+                con.Close();
+            }
             return retVal;
         }
 
@@ -219,10 +249,16 @@ namespace ameise.database
 
             List<int> retVal = new List<int>();
             SqlDataReader reader = selectCommand(command);
-            while (reader.Read())
-                retVal.Add(Convert.ToInt32(reader[0]));
-            reader.Close();
-            con.Close();
+            try
+            {
+                while (reader.Read())
+                    retVal.Add(Convert.ToInt32(reader[0]));
+                reader.Close();
+            }
+            finally
+            {
+                con.Close();
+            }
             return retVal;
         }
 
