@@ -40,6 +40,18 @@ namespace ameise.Tests
                 Feld<Button>(f, "btnDatev").PerformClick();
                 Assert.True(File.Exists(Path.Combine(cPfad, "in")) && File.Exists(Path.Combine(cPfad, "out")));
                 Assert.Contains(cPfad, Feld<StatusStrip>(f, "statusStrip").Items["lblStatus"].Text);
+
+                // Ein Verzeichnis, in das "in" nicht geschrieben werden kann, meldet DatevDamo selbst.
+                string cGesperrt = Path.Combine(cPfad, "gesperrt");
+                Directory.CreateDirectory(Path.Combine(cGesperrt, "in"));
+                Feld<TextBox>(f, "txtPfad").Text = cGesperrt;
+                using (Timer meldung = new Timer { Interval = 200 })
+                {
+                    meldung.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(o => o != f).ToList().ForEach(o => o.Close());
+                    meldung.Start();
+                    Feld<Button>(f, "btnDatev").PerformClick();
+                }
+                Assert.DoesNotContain(cGesperrt, Feld<StatusStrip>(f, "statusStrip").Items["lblStatus"].Text);
             }
         }
     }

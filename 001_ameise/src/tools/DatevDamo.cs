@@ -93,12 +93,13 @@ namespace ameise.tools
 				// trailing backslash in cPfad produces a doubled separator. Encoding.Default
 				// writes in the system ANSI code page, and the umlauts in the descriptions are
 				// stored in that code page.
-				StreamWriter w=new StreamWriter(new FileStream(cPfad+"\\in",FileMode.Create,FileAccess.Write,FileShare.None),System.Text.Encoding.Default);
-				w.Write(s);
-				w.Close();
+				using(StreamWriter w=new StreamWriter(new FileStream(cPfad+"\\in",FileMode.Create,FileAccess.Write,FileShare.None),System.Text.Encoding.Default))
+				{
+					w.Write(s);
+				}
 				return true;
 			}
-			catch(IOException )
+			catch(Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
 			{
 				MessageBox.Show("In das Verzeichnis \""+cPfad+"\" kann nicht geschrieben werden!");
 			}
@@ -667,16 +668,17 @@ namespace ameise.tools
 			
 			
 			
-			// As with "in", an existing "out" file is replaced completely, and only IOException
-			// leads to the message box.
+			// As with "in", an existing "out" file is replaced completely, and an IOException or a
+			// refused access leads to the message box.
 			try 
 			{
-				StreamWriter w=new StreamWriter(new FileStream(cPfad+"\\out",FileMode.Create,FileAccess.Write,FileShare.None),System.Text.Encoding.Default);
-				w.Write(s);
-				w.Close();
+				using(StreamWriter w=new StreamWriter(new FileStream(cPfad+"\\out",FileMode.Create,FileAccess.Write,FileShare.None),System.Text.Encoding.Default))
+				{
+					w.Write(s);
+				}
 				return true;
 			}
-			catch(IOException )
+			catch(Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
 			{
 				MessageBox.Show("In das Verzeichnis \""+cPfad+"\" kann nicht geschrieben werden!");
 			}
