@@ -92,21 +92,8 @@ namespace ameise.database
             string retVal = "";
             if (!bOwnConnection)
             {
-
-                con.ConnectionString = conString;
-                con.Open();
-                try
-                {
-                    cmd.Connection = con;
-                    cmd.CommandText = SQL;
-
-                    // Like the overload above, a query with no rows gives an empty string.
-                    retVal = Convert.ToString(cmd.ExecuteScalar());
-                }
-                finally
-                {
-                    con.Close();
-                }
+                // The shared connection works as in the overload above.
+                retVal = getScalar(SQL);
             }
             else
             {
